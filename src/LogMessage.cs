@@ -1,0 +1,5 @@
+namespace BrariTix.Infrastructure;
+
+abstract record LogMessage;
+
+record LogError(Exception Error) : LogMessage;
